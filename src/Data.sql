@@ -1,0 +1,1 @@
+CREATE TABLE TaxCheck (CheckCode TEXT NOT NULL PRIMARY KEY, CheckContent TEXT);
