@@ -38,10 +38,7 @@ namespace Digital.ChineseTax.DataAccess
 		/// </summary>
 		protected void Fill(string connectionString, DataSet dataset, OleDbDataAdapter adapter)
 		{
-			using (OleDbConnection connection = new OleDbConnection(connectionString))
-			{
-				this.Fill(connection, dataset, adapter);
-			}
+			this.Fill(new OleDbConnection(connectionString), dataset, adapter);
 		}
 
 		private void Fill(OleDbConnection connection, DataSet dataset, OleDbDataAdapter adapter, params OleDbParameter[] parameters)

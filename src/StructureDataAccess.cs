@@ -29,6 +29,7 @@ namespace Digital.ChineseTax.DataAccess
 
 		public StructureDataAccess()
 		{
+			InitializeComponent();
 		}
 	
 		#region Component Designer generated code
@@ -38,6 +39,44 @@ namespace Digital.ChineseTax.DataAccess
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.oleDbSelectCommand2 = new OleDbCommand();
+			this.oleDbInsertCommand2 = new OleDbCommand();
+			this.oleDbUpdateCommand2 = new OleDbCommand();
+			this.oleDbDeleteCommand2 = new OleDbCommand();
+			this.adpStructure = new OleDbDataAdapter();
+			this.oleDbSelectCommand2.CommandText = "SELECT ReportCode, ContentCode, ContentName, DataType, Format, DataFrom, ContentTag_DY, Attribute, IncDeficiency FROM Structure_DM";
+			this.oleDbSelectCommand2.Connection = this.oleDbConnection1;
+			this.oleDbInsertCommand2.CommandText = "INSERT INTO Structure_DM (ReportCode, ContentCode, ContentName, DataType, Format, DataFrom, ContentTag_DY, Attribute, IncDeficiency) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?)";
+			this.oleDbInsertCommand2.Connection = this.oleDbConnection1;
+			this.oleDbInsertCommand2.Parameters.Add("ReportCode", OleDbType.VarWChar).SourceColumn = "ReportCode";
+			this.oleDbInsertCommand2.Parameters.Add("ContentCode", OleDbType.VarWChar).SourceColumn = "ContentCode";
+			this.oleDbInsertCommand2.Parameters.Add("ContentName", OleDbType.VarWChar).SourceColumn = "ContentName";
+			this.oleDbInsertCommand2.Parameters.Add("DataType", OleDbType.VarWChar).SourceColumn = "DataType";
+			this.oleDbInsertCommand2.Parameters.Add("Format", OleDbType.VarWChar).SourceColumn = "Format";
+			this.oleDbInsertCommand2.Parameters.Add("DataFrom", OleDbType.VarWChar).SourceColumn = "DataFrom";
+			this.oleDbInsertCommand2.Parameters.Add("ContentTag_DY", OleDbType.VarWChar).SourceColumn = "ContentTag_DY";
+			this.oleDbInsertCommand2.Parameters.Add("Attribute", OleDbType.VarWChar).SourceColumn = "Attribute";
+			this.oleDbInsertCommand2.Parameters.Add("IncDeficiency", OleDbType.VarWChar).SourceColumn = "IncDeficiency";
+			this.oleDbUpdateCommand2.CommandText = "UPDATE Structure_DM SET ContentName = ?, DataType = ?, Format = ?, DataFrom = ?, ContentTag_DY = ?, Attribute = ?, IncDeficiency = ? WHERE ReportCode = ? AND ContentCode = ?";
+			this.oleDbUpdateCommand2.Connection = this.oleDbConnection1;
+			this.oleDbUpdateCommand2.Parameters.Add("ContentName", OleDbType.VarWChar).SourceColumn = "ContentName";
+			this.oleDbUpdateCommand2.Parameters.Add("DataType", OleDbType.VarWChar).SourceColumn = "DataType";
+			this.oleDbUpdateCommand2.Parameters.Add("Format", OleDbType.VarWChar).SourceColumn = "Format";
+			this.oleDbUpdateCommand2.Parameters.Add("DataFrom", OleDbType.VarWChar).SourceColumn = "DataFrom";
+			this.oleDbUpdateCommand2.Parameters.Add("ContentTag_DY", OleDbType.VarWChar).SourceColumn = "ContentTag_DY";
+			this.oleDbUpdateCommand2.Parameters.Add("Attribute", OleDbType.VarWChar).SourceColumn = "Attribute";
+			this.oleDbUpdateCommand2.Parameters.Add("IncDeficiency", OleDbType.VarWChar).SourceColumn = "IncDeficiency";
+			this.oleDbUpdateCommand2.Parameters.Add("ReportCode", OleDbType.VarWChar).SourceColumn = "ReportCode";
+			this.oleDbUpdateCommand2.Parameters.Add("ContentCode", OleDbType.VarWChar).SourceColumn = "ContentCode";
+			this.oleDbDeleteCommand2.CommandText = "DELETE FROM Structure_DM WHERE ReportCode = ? AND ContentCode = ?";
+			this.oleDbDeleteCommand2.Connection = this.oleDbConnection1;
+			this.oleDbDeleteCommand2.Parameters.Add("ReportCode", OleDbType.VarWChar).SourceColumn = "ReportCode";
+			this.oleDbDeleteCommand2.Parameters.Add("ContentCode", OleDbType.VarWChar).SourceColumn = "ContentCode";
+			this.adpStructure.SelectCommand = this.oleDbSelectCommand2;
+			this.adpStructure.InsertCommand = this.oleDbInsertCommand2;
+			this.adpStructure.UpdateCommand = this.oleDbUpdateCommand2;
+			this.adpStructure.DeleteCommand = this.oleDbDeleteCommand2;
+			this.adpStructure.TableMappings.Add("Table", "Structure");
 		}
 		#endregion
 

@@ -25,6 +25,7 @@ namespace Digital.ChineseTax.DataAccess
 
 		public TaxCheckDataAccess()
 		{
+			InitializeComponent();
 		}
 	
 		#region Component Designer generated code
@@ -34,6 +35,29 @@ namespace Digital.ChineseTax.DataAccess
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.oleDbSelectCommand1 = new OleDbCommand();
+			this.oleDbInsertCommand1 = new OleDbCommand();
+			this.oleDbUpdateCommand1 = new OleDbCommand();
+			this.oleDbDeleteCommand1 = new OleDbCommand();
+			this.adpTaxCheck = new OleDbDataAdapter();
+			this.oleDbSelectCommand1.CommandText = "SELECT CheckCode, CheckContent FROM TaxCheck";
+			this.oleDbSelectCommand1.Connection = this.oleDbConnection1;
+			this.oleDbInsertCommand1.CommandText = "INSERT INTO TaxCheck (CheckCode, CheckContent) VALUES (?, ?)";
+			this.oleDbInsertCommand1.Connection = this.oleDbConnection1;
+			this.oleDbInsertCommand1.Parameters.Add("CheckCode", OleDbType.VarWChar).SourceColumn = "CheckCode";
+			this.oleDbInsertCommand1.Parameters.Add("CheckContent", OleDbType.VarWChar).SourceColumn = "CheckContent";
+			this.oleDbUpdateCommand1.CommandText = "UPDATE TaxCheck SET CheckContent = ? WHERE CheckCode = ?";
+			this.oleDbUpdateCommand1.Connection = this.oleDbConnection1;
+			this.oleDbUpdateCommand1.Parameters.Add("CheckContent", OleDbType.VarWChar).SourceColumn = "CheckContent";
+			this.oleDbUpdateCommand1.Parameters.Add("CheckCode", OleDbType.VarWChar).SourceColumn = "CheckCode";
+			this.oleDbDeleteCommand1.CommandText = "DELETE FROM TaxCheck WHERE CheckCode = ?";
+			this.oleDbDeleteCommand1.Connection = this.oleDbConnection1;
+			this.oleDbDeleteCommand1.Parameters.Add("CheckCode", OleDbType.VarWChar).SourceColumn = "CheckCode";
+			this.adpTaxCheck.SelectCommand = this.oleDbSelectCommand1;
+			this.adpTaxCheck.InsertCommand = this.oleDbInsertCommand1;
+			this.adpTaxCheck.UpdateCommand = this.oleDbUpdateCommand1;
+			this.adpTaxCheck.DeleteCommand = this.oleDbDeleteCommand1;
+			this.adpTaxCheck.TableMappings.Add("Table", "TaxCheck");
 		}
 		#endregion
 

@@ -26,6 +26,7 @@ namespace Digital.ChineseTax.DataAccess
 
 		public UserDataAccess()
 		{
+			InitializeComponent();
 		}
 	
 		#region 业务方法
@@ -97,6 +98,29 @@ namespace Digital.ChineseTax.DataAccess
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.oleDbSelectCommand4 = new OleDbCommand();
+			this.oleDbInsertCommand4 = new OleDbCommand();
+			this.oleDbUpdateCommand4 = new OleDbCommand();
+			this.oleDbDeleteCommand4 = new OleDbCommand();
+			this.adpUser = new OleDbDataAdapter();
+			this.oleDbSelectCommand4.CommandText = "SELECT LoginName, Password FROM User_DM";
+			this.oleDbSelectCommand4.Connection = this.oleDbConnection1;
+			this.oleDbInsertCommand4.CommandText = "INSERT INTO User_DM (LoginName, Password) VALUES (?, ?)";
+			this.oleDbInsertCommand4.Connection = this.oleDbConnection1;
+			this.oleDbInsertCommand4.Parameters.Add("LoginName", OleDbType.VarWChar).SourceColumn = "LoginName";
+			this.oleDbInsertCommand4.Parameters.Add("Password", OleDbType.VarWChar).SourceColumn = "Password";
+			this.oleDbUpdateCommand4.CommandText = "UPDATE User_DM SET Password = ? WHERE LoginName = ?";
+			this.oleDbUpdateCommand4.Connection = this.oleDbConnection1;
+			this.oleDbUpdateCommand4.Parameters.Add("Password", OleDbType.VarWChar).SourceColumn = "Password";
+			this.oleDbUpdateCommand4.Parameters.Add("LoginName", OleDbType.VarWChar).SourceColumn = "LoginName";
+			this.oleDbDeleteCommand4.CommandText = "DELETE FROM User_DM WHERE LoginName = ?";
+			this.oleDbDeleteCommand4.Connection = this.oleDbConnection1;
+			this.oleDbDeleteCommand4.Parameters.Add("LoginName", OleDbType.VarWChar).SourceColumn = "LoginName";
+			this.adpUser.SelectCommand = this.oleDbSelectCommand4;
+			this.adpUser.InsertCommand = this.oleDbInsertCommand4;
+			this.adpUser.UpdateCommand = this.oleDbUpdateCommand4;
+			this.adpUser.DeleteCommand = this.oleDbDeleteCommand4;
+			this.adpUser.TableMappings.Add("Table", "User");
 		}
 		#endregion
 	}

@@ -1,5 +1,8 @@
+using System.ComponentModel;
+using System.Data;
 using System.Data.OleDb;
 using System.IO;
+using System.Linq;
 using Digital.ChineseTax.Comm;
 using Digital.ChineseTax.DataAccess;
 using Xunit;
@@ -14,62 +17,91 @@ public class DataAccessTests
 
 	static string Create(string schema)
 	{
-		string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.GetTempFileName();
-		Exec(connectionString, File.ReadAllText(schema));
-		return connectionString;
-	}
-
-	static void Exec(string connectionString, string sql, params string[] values)
-	{
+		string connectionString = "Data Source=" + Path.GetTempFileName();
 		using (OleDbConnection connection = new OleDbConnection(connectionString))
 		{
 			OleDbCommand command = new OleDbCommand();
 			command.Connection = connection;
-			command.CommandText = sql;
-			for (int i = 0; i < values.Length; i++)
-			{
-				command.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-			}
+			command.CommandText = File.ReadAllText(schema);
 			connection.Open();
 			command.ExecuteNonQuery();
 		}
+		return connectionString;
+	}
+
+	static string Text(DataSet dataset)
+	{
+		return string.Join(";", dataset.Tables[0].Rows.Cast<DataRow>().Select(row => string.Join(",", row.ItemArray)));
+	}
+
+	static StructureDataAccess SaveTwoReports()
+	{
+		StructureDataAccess access = new StructureDataAccess(new Container());
+		StructureDataset dataset = access.Fill(new StructureDataset());
+		dataset.Tables["Structure"].Rows.Add("A", "1");
+		dataset.Tables["Structure"].Rows.Add("A", "2", "name");
+		dataset.Tables["Structure"].Rows.Add("B", "1");
+		access.Update(dataset);
+		return access;
+	}
+
+	[Fact]
+	public void StructureUpdateSavesAddedChangedAndDeletedRows()
+	{
+		StructureDataAccess access = SaveTwoReports();
+		StructureDataset dataset = access.Fill(new StructureDataset());
+		dataset.Tables["Structure"].Rows[0].Delete();
+		dataset.Tables["Structure"].Rows[1]["ContentName"] = "changed";
+		access.Update(dataset);
+		Assert.Equal("A,2,changed,,,,,,;B,1,,,,,,,", Text(access.Fill(new StructureDataset())));
 	}
 
 	[Fact]
 	public void DeleByReportCodeDeletesOnlyThatReport()
 	{
-		Exec(MainDataAccess.ConnectionString, "INSERT INTO Structure_DM (ReportCode, ContentCode) VALUES (?,?),(?,?),(?,?)", "A", "1", "A", "2", "B", "1");
-		StructureDataAccess access = new StructureDataAccess();
+		StructureDataAccess access = SaveTwoReports();
 		access.DeleByReportCode("X");
-		Assert.Equal(3, access.Fill(new StructureDataset()).Tables["Structure"].Rows.Count);
 		access.DeleByReportCode("A");
-		var rows = access.Fill(new StructureDataset()).Tables["Structure"].Rows;
-		Assert.Single(rows);
-		Assert.Equal("B", rows[0]["ReportCode"]);
+		Assert.Equal("B,1,,,,,,,", Text(access.Fill(new StructureDataset())));
 	}
 
 	[Fact]
-	public void UserFillAndFillByLoginName()
+	public void UserUpdateFillByLoginNameAndGetUser()
 	{
-		Exec(MainDataAccess.ConnectionString, "INSERT INTO User_DM VALUES (?,?),(?,?)", "li", "1", "wang", "2");
 		UserDataAccess access = new UserDataAccess();
-		Assert.Equal(2, access.Fill(new UserDataset()).Tables["User"].Rows.Count);
-		var rows = access.FillByLoginName(new UserDataset(), "wang").Tables["User"].Rows;
-		Assert.Single(rows);
-		Assert.Equal("2", rows[0]["Password"]);
-		Assert.Empty(access.FillByLoginName(new UserDataset(), "zhao").Tables["User"].Rows);
+		UserDataset dataset = access.Fill(new UserDataset());
+		DataRowCollection rows = dataset.Tables["User"].Rows;
+		rows.Add("li", "1");
+		rows.Add("wang", "2");
+		rows.Add("zhao", "3");
+		access.Update(dataset);
+		rows[0].Delete();
+		rows[1]["Password"] = "4";
+		access.Update(dataset);
+		Assert.Equal("wang,4;zhao,3", Text(access.Fill(new UserDataset())));
+		Assert.Equal("wang,4", Text(access.FillByLoginName(new UserDataset(), "wang")));
+		Assert.Equal("", Text(access.FillByLoginName(new UserDataset(), "li")));
+		DataTable schema = access.GetUser(new UserDataset()).Tables["User"];
+		Assert.Equal("LoginName,Password", string.Join(",", schema.Columns.Cast<DataColumn>()));
+		Assert.Equal("LoginName", Assert.Single(schema.PrimaryKey).ColumnName);
+		Assert.Empty(schema.Rows);
 	}
 
 	[Fact]
-	public void TaxCheckFillReadsDataAndFillFormVer1TheGivenFile()
+	public void TaxCheckUpdateFillAndFillFormVer1()
 	{
-		string ver1 = Create("Data.sql");
-		Exec(DataMainDataAccess.ConnectionString, "INSERT INTO TaxCheck VALUES (?,?)", "1", "data");
-		Exec(ver1, "INSERT INTO TaxCheck VALUES (?,?)", "1", "ver1");
+		string ver1 = DataMainDataAccess.ConnectionString;
 		TaxCheckDataAccess access = new TaxCheckDataAccess();
-		Assert.Equal("data", access.Fill(new TaxCheckDataset()).Tables["TaxCheck"].Rows[0]["CheckContent"]);
-		var rows = access.FillFormVer1(ver1, new TaxCheckDataset()).Tables["TaxCheck"].Rows;
-		Assert.Single(rows);
-		Assert.Equal("ver1", rows[0]["CheckContent"]);
+		TaxCheckDataset dataset = access.Fill(new TaxCheckDataset());
+		DataRowCollection rows = dataset.Tables["TaxCheck"].Rows;
+		rows.Add("1", "a");
+		rows.Add("2", "b");
+		access.Update(dataset);
+		rows[0].Delete();
+		rows[1]["CheckContent"] = "c";
+		access.Update(dataset);
+		Assert.Equal("2,c", Text(access.Fill(new TaxCheckDataset())));
+		DataMainDataAccess.ConnectionString = Create("Data.sql");
+		Assert.Equal("2,c", Text(new TaxCheckDataAccess().FillFormVer1(ver1, new TaxCheckDataset())));
 	}
 }

@@ -22,7 +22,7 @@ namespace System.Data.OleDb
 	public class OleDbCommand : SqliteCommand
 	{
 		/// <summary>
-		/// 把 Jet 的 SQL 改成 SQLite 的：DELETE * FROM 改为 DELETE FROM，按位置的 ? 改为同位置参数的名字
+		/// 把 Jet 的 SQL 改成 SQLite 的
 		/// </summary>
 		public override SqliteDataReader ExecuteReader(CommandBehavior behavior)
 		{
