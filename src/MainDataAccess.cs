@@ -26,7 +26,7 @@ namespace Digital.ChineseTax.DataAccess
 		}
 
 		/// <summary>
-		/// 填充数据集；适配器没有查询命令时，按表映射和参数生成查询
+		/// 填充数据集；没有查询命令时按表映射和参数生成
 		/// </summary>
 		protected void Fill(DataSet dataset, OleDbDataAdapter adapter, params OleDbParameter[] parameters)
 		{

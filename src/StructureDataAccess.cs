@@ -124,7 +124,7 @@ namespace Digital.ChineseTax.DataAccess
 				// OLE DB binds '?' placeholders by position, not by name, so the order of
 				// parameters must match the order of '?' marks in the SQL.
 				oledbCommand.Parameters.Add("ReportCode",OleDbType.Char).Value = ReportCode;
-				System.Data.OleDb.OleDbDataAdapter adapter = new System.Data.OleDb.OleDbDataAdapter();
+				System.Data.OleDb.OleDbDataAdapter adapter = new System.Data.OleDb.OleDbDataAdapter(oledbCommand);
 				adapter.TableMappings.Add("Table","Structure");
 				this.Fill(dataset, adapter);
 			}

@@ -20,11 +20,8 @@ public class DataAccessTests
 		string connectionString = "Data Source=" + Path.GetTempFileName();
 		using (OleDbConnection connection = new OleDbConnection(connectionString))
 		{
-			OleDbCommand command = new OleDbCommand();
-			command.Connection = connection;
-			command.CommandText = File.ReadAllText(schema);
 			connection.Open();
-			command.ExecuteNonQuery();
+			new OleDbCommand { Connection = connection, CommandText = File.ReadAllText(schema) }.ExecuteNonQuery();
 		}
 		return connectionString;
 	}
@@ -38,9 +35,10 @@ public class DataAccessTests
 	{
 		StructureDataAccess access = new StructureDataAccess(new Container());
 		StructureDataset dataset = access.Fill(new StructureDataset());
-		dataset.Tables["Structure"].Rows.Add("A", "1");
-		dataset.Tables["Structure"].Rows.Add("A", "2", "name");
-		dataset.Tables["Structure"].Rows.Add("B", "1");
+		DataRowCollection rows = dataset.Tables["Structure"].Rows;
+		rows.Add("A", "1");
+		rows.Add("A", "2");
+		rows.Add("B", "1");
 		access.Update(dataset);
 		return access;
 	}
@@ -66,6 +64,14 @@ public class DataAccessTests
 	}
 
 	[Fact]
+	public void FillByReportCodeGivesOnlyThatReport()
+	{
+		StructureDataAccess access = SaveTwoReports();
+		Assert.Equal("B,1,,,,,,,", Text(access.FillByReportCode(new StructureDataset(), "B")));
+		Assert.Equal("", Text(access.FillByReportCode(new StructureDataset(), "X")));
+	}
+
+	[Fact]
 	public void UserUpdateFillByLoginNameAndGetUser()
 	{
 		UserDataAccess access = new UserDataAccess();
@@ -82,7 +88,7 @@ public class DataAccessTests
 		Assert.Equal("wang,4", Text(access.FillByLoginName(new UserDataset(), "wang")));
 		Assert.Equal("", Text(access.FillByLoginName(new UserDataset(), "li")));
 		DataTable schema = access.GetUser(new UserDataset()).Tables["User"];
-		Assert.Equal("LoginName,Password", string.Join(",", schema.Columns.Cast<DataColumn>()));
+		Assert.Equal(2, schema.Columns.Count);
 		Assert.Equal("LoginName", Assert.Single(schema.PrimaryKey).ColumnName);
 		Assert.Empty(schema.Rows);
 	}

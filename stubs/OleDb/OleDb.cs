@@ -1,5 +1,5 @@
-// Stand-in for the Jet OLE DB provider, which exists on Windows only: the work is handed to
-// Microsoft.Data.Sqlite, and the connection string's Data Source names a SQLite file in place of the .mdb.
+// Stand-in for the Windows-only Jet OLE DB provider: the work goes to Microsoft.Data.Sqlite,
+// and Data Source names a SQLite file in place of the .mdb.
 using System.Data.Common;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
